@@ -1,0 +1,77 @@
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using webUygulamasi.Migrations;
+using webUygulamasi.Models.Siniflar;
+
+namespace webUygulamasi.Controllers
+{
+    public class PersonelController : Controller
+    {
+        // GET: Personel
+        Context CategoryList = new Context();
+        public ActionResult StaffView()
+        {
+            // Personel controllerde bulunacak ve eleman var mı yok mu burada karar verilicek
+
+            var values = CategoryList.Personels.Where(x => x.PersonelDURUM == true).ToList();
+            return View(values);
+        }
+
+        [HttpGet]
+        public ActionResult addstaff()
+        {
+            return View();
+        }
+        [HttpPost]
+        public ActionResult AddStaff(Personel p)
+        {
+            CategoryList.Personels.Add(p);
+            CategoryList.SaveChanges();
+            return RedirectToAction("StaffView");
+
+        }
+
+        public ActionResult RemovePersonel(int id)
+        {
+            //Modal window dan id yi aldıktan sonra find ile arayının butonu bulunuyor.
+            var values = CategoryList.Personels.Find(id);
+            // bulunan butonun arac kategorisinin PersonelDURUM tablosunda kaydet butonuna basılınca Musteri durumuna false atadık
+            values.PersonelDURUM = false;
+            CategoryList.SaveChanges();
+            return RedirectToAction("StaffView");
+        }
+
+        public ActionResult UpdataPersonel(int id)
+        {
+            // Yukarıda basılan element varmı kontrol ediyoruz eğer varsa buttona basınca biz  Actionresult olarak sağlayyacağız
+            // ve onun View olarak da UpadtaPersonel gösteryoruz.
+            var values = CategoryList.Personels.Find(id);
+            return View("UpdataPersonel", values);
+        }
+
+        public ActionResult BringStaff(Personel ıtem)
+        {
+            //Önce bu sayda hangi elementi değişiyorusak bunu situation = makam geçici yerine atadık veritabanından çekiyoruz.
+            var situation = CategoryList.Personels.Find(ıtem.PersonelID);
+            //Burda ilk tablodaki bilgiler=ikinci tablodaki range bilgileri ataması yapıyoruz.
+            situation.PersonelAD = ıtem.PersonelAD;
+            situation.PersonelSOYAD = ıtem.PersonelSOYAD;
+            situation.PersonelTELEFON = ıtem.PersonelTELEFON;
+            situation.PersonelADRES = ıtem.PersonelADRES;
+            situation.PersonelGİRİSTARİHİ = ıtem.PersonelGİRİSTARİHİ;
+            situation.PersonelUCRET = ıtem.PersonelUCRET;
+
+            CategoryList.SaveChanges();
+            return RedirectToAction("StaffView");
+        }
+        public ActionResult StaffDetail()
+        {
+
+            var values = CategoryList.Personels.ToList();
+            return View(values);
+        }
+
+
+    }
+}
