@@ -1,0 +1,7 @@
+-- The tables of Context (Models/Siniflar) as EF6 names them; SQLite stands in for SQL Server and its migrations.
+CREATE TABLE Admins (AdminID INTEGER PRIMARY KEY AUTOINCREMENT, AdminAD varchar(50), AdminSİFRE varchar(50), AdminYETKİ char(1));
+CREATE TABLE AracKategoris (AracİD INTEGER PRIMARY KEY AUTOINCREMENT, AracAD varchar(50), AracMARKA varchar(50), AracPLAKA varchar(30), AracTESLİMTARİHİ varchar(11), AracYİKAMAUCRET nvarchar);
+CREATE TABLE Musteris (MusteriID INTEGER PRIMARY KEY AUTOINCREMENT, MusteriAD varchar(50) NOT NULL, MusteriSOYAD nvarchar(50) NOT NULL, MusteriTELEFON nvarchar, MusteriMAİL varchar(50) NOT NULL, MusteriARACTESLİMTARİHİ varchar(11), MusteriSİFRE varchar(20), MusteriDURUM bit NOT NULL);
+CREATE TABLE Personels (PersonelID INTEGER PRIMARY KEY AUTOINCREMENT, PersonelAD varchar(50), PersonelSOYAD varchar(50), PersonelTELEFON nvarchar, PersonelADRES nvarchar, PersonelGİRİSTARİHİ varchar(11), PersonelUCRET nvarchar, PersonelDURUM bit NOT NULL);
+CREATE TABLE Faturalars (FaturaID INTEGER PRIMARY KEY AUTOINCREMENT, FaturaSIRANO varchar(50), FaturaTARİH varchar(11), VergiDAİRESİ varchar(11), FaturaSAAT char(5), FaturaTESLİMEDEN nvarchar, FaturaTESLİMALAN nvarchar, FaturaTOPLAM decimal(18,2) NOT NULL);
+CREATE TABLE FaturaKalems (FaturaKALEMID INTEGER PRIMARY KEY AUTOINCREMENT, FaturaACİKLAMA nvarchar, FaturaMİKTAR int NOT NULL, FaturaBİRİMFİYAT decimal(18,2) NOT NULL, FaturaTUTAR decimal(18,2) NOT NULL, Faturalar_FaturaID int REFERENCES Faturalars (FaturaID));
