@@ -26,5 +26,28 @@ namespace webUygulamasi.Tests
             var name = Site.Unique("Araç");
             Assert.Contains(name, await AddVehicle(name));
         }
+
+        [Fact]
+        public async Task EditedVehicleShowsItsNewValuesOnTheList()
+        {
+            var name = Site.Unique("Araç");
+            var id = Site.IdAfter(await AddVehicle(name), name, "UpdataCategory");
+            var form = await site.Page("AracKategori/UpdataCategory/" + id);
+            Assert.Contains("value=\"" + name + "\"", form);
+            var renamed = Site.Unique("Düzenlenen");
+            await site.Post("AracKategori/CategoryUpdata", ("AracİD", id), ("AracAD", renamed), ("AracMARKA", "Renault"),
+                ("AracPLAKA", "06 XY 34"), ("AracTESLİMTARİHİ", "12.12.2026"), ("AracYİKAMAUCRET", "200"));
+            var list = await LastListPage();
+            Assert.Contains(renamed, list);
+            Assert.DoesNotContain(name, list);
+        }
+
+        [Fact]
+        public async Task RemovedVehicleIsGoneFromTheList()
+        {
+            var name = Site.Unique("Araç");
+            await site.Page("AracKategori/RemoveCategory/" + Site.IdAfter(await AddVehicle(name), name, "RemoveCategory"));
+            Assert.DoesNotContain(name, await LastListPage());
+        }
     }
 }
