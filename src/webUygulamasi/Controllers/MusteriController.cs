@@ -26,7 +26,7 @@ namespace webUygulamasi.Controllers
         {
             if (!ModelState.IsValid)
             {
-                return View("BringCustomer");
+                return View();
             }
             // Şimdi burada Add diyemeyiz cünkü biz bu sırket veri tabanıda personel varsa bunu true ile gösteriyoruz 
             //dolayısı ile kaydetme yapmadan once eklememiz gerekir.

@@ -26,6 +26,7 @@ namespace webUygulamasi.Controllers
         [HttpPost]
         public ActionResult AddStaff(Personel p)
         {
+            p.PersonelDURUM = true;
             CategoryList.Personels.Add(p);
             CategoryList.SaveChanges();
             return RedirectToAction("StaffView");
