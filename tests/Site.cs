@@ -10,10 +10,13 @@ namespace webUygulamasi.Tests
     // The started site as a browser sees it: cookies kept, redirects followed, pages HTML-decoded.
     public class Site
     {
-        readonly HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() })
+        public readonly CookieContainer Cookies = new CookieContainer();
+        readonly HttpClient client;
+
+        public Site()
         {
-            BaseAddress = new Uri("http://127.0.0.1:8080/")
-        };
+            client = new HttpClient(new HttpClientHandler { CookieContainer = Cookies }) { BaseAddress = new Uri("http://127.0.0.1:8080/") };
+        }
 
         public static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N")[..8];
 
