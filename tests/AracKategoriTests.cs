@@ -28,6 +28,19 @@ namespace webUygulamasi.Tests
         }
 
         [Fact]
+        public async Task ListShowsFiveVehiclesAPageWithLinksBetweenPages()
+        {
+            for (var i = 0; i < 6; i++) await site.Post("AracKategori/AddCategory", ("AracAD", Site.Unique("Araç")));
+            var first = await site.Page("AracKategori/AdminPage");
+            Assert.Equal(5, Regex.Matches(first, "UpdataCategory/").Count);
+            Assert.Contains("page=2\">Sonraki", first);
+            Assert.DoesNotContain("Önceki", first);
+            var last = await LastListPage();
+            Assert.Contains("Önceki", last);
+            Assert.DoesNotContain("Sonraki", last);
+        }
+
+        [Fact]
         public async Task EditedVehicleShowsItsNewValuesOnTheList()
         {
             var name = Site.Unique("Araç");
