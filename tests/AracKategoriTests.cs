@@ -7,17 +7,14 @@ namespace webUygulamasi.Tests
     {
         readonly Site site = new Site();
 
-        async Task<string> LastListPage()
-        {
-            var first = await site.Page("AracKategori/AdminPage");
-            return await site.Page("AracKategori/AdminPage?page=" + Regex.Match(first, @"Sayfa 1 / (\d+)").Groups[1].Value);
-        }
+        // The list's last page, found from its first page (where every vehicle action lands).
+        Task<string> LastListPage(string first) =>
+            site.Page("AracKategori/AdminPage?page=" + Regex.Match(first, @"Sayfa 1 / (\d+)").Groups[1].Value);
 
         async Task<string> AddVehicle(string name)
         {
-            await site.Post("AracKategori/AddCategory", ("AracAD", name), ("AracMARKA", "Fiat"),
-                ("AracPLAKA", "34 ABC 12"), ("AracTESLİMTARİHİ", "11.12.2026"), ("AracYİKAMAUCRET", "150"));
-            return await LastListPage();
+            return await LastListPage(await site.Post("AracKategori/AddCategory", ("AracAD", name), ("AracMARKA", "Fiat"),
+                ("AracPLAKA", "34 ABC 12"), ("AracTESLİMTARİHİ", "11.12.2026"), ("AracYİKAMAUCRET", "150")));
         }
 
         [Fact]
@@ -35,7 +32,7 @@ namespace webUygulamasi.Tests
             Assert.Equal(5, Regex.Matches(first, "UpdataCategory/").Count);
             Assert.Contains("page=2\">Sonraki", first);
             Assert.DoesNotContain("Önceki", first);
-            var last = await LastListPage();
+            var last = await LastListPage(first);
             Assert.Contains("Önceki", last);
             Assert.DoesNotContain("Sonraki", last);
         }
@@ -48,9 +45,8 @@ namespace webUygulamasi.Tests
             var form = await site.Page("AracKategori/UpdataCategory/" + id);
             Assert.Contains("value=\"" + name + "\"", form);
             var renamed = Site.Unique("Düzenlenen");
-            await site.Post("AracKategori/CategoryUpdata", ("AracİD", id), ("AracAD", renamed), ("AracMARKA", "Renault"),
-                ("AracPLAKA", "06 XY 34"), ("AracTESLİMTARİHİ", "12.12.2026"), ("AracYİKAMAUCRET", "200"));
-            var list = await LastListPage();
+            var list = await LastListPage(await site.Post("AracKategori/CategoryUpdata", ("AracİD", id), ("AracAD", renamed),
+                ("AracMARKA", "Renault"), ("AracPLAKA", "06 XY 34"), ("AracTESLİMTARİHİ", "12.12.2026"), ("AracYİKAMAUCRET", "200")));
             Assert.Contains(renamed, list);
             Assert.DoesNotContain(name, list);
         }
@@ -59,8 +55,8 @@ namespace webUygulamasi.Tests
         public async Task RemovedVehicleIsGoneFromTheList()
         {
             var name = Site.Unique("Araç");
-            await site.Page("AracKategori/RemoveCategory/" + Site.IdAfter(await AddVehicle(name), name, "RemoveCategory"));
-            Assert.DoesNotContain(name, await LastListPage());
+            var first = await site.Page("AracKategori/RemoveCategory/" + Site.IdAfter(await AddVehicle(name), name, "RemoveCategory"));
+            Assert.DoesNotContain(name, await LastListPage(first));
         }
     }
 }
