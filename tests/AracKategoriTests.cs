@@ -1,3 +1,4 @@
+using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -55,8 +56,10 @@ namespace webUygulamasi.Tests
         public async Task RemovedVehicleIsGoneFromTheList()
         {
             var name = Site.Unique("Araç");
-            var first = await site.Page("AracKategori/RemoveCategory/" + Site.IdAfter(await AddVehicle(name), name, "RemoveCategory"));
-            Assert.DoesNotContain(name, await LastListPage(first));
+            var list = await AddVehicle(name);
+            var byLink = await site.Get("AracKategori/RemoveCategory/" + Site.IdAfter(list, name, "RemoveCategory"));
+            Assert.Equal(HttpStatusCode.NotFound, byLink.StatusCode);
+            Assert.DoesNotContain(name, await LastListPage(await site.Submit(list, name)));
         }
     }
 }

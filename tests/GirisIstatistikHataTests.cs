@@ -45,7 +45,7 @@ namespace webUygulamasi.Tests
         [Fact]
         public async Task ActionThatThrowsEndsOnTheErrorPageNotAStackTrace()
         {
-            var response = await site.Get("AracKategori/RemoveCategory/0");
+            var response = await site.Get("AracKategori/CategoryUpdata");
             var page = await response.Content.ReadAsStringAsync();
             Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
             Assert.Contains("text-danger\">Hata", page);

@@ -44,7 +44,7 @@ namespace webUygulamasi.Tests
         public async Task RemovedCustomerLeavesTheCustomerPageButStaysInTheDetail()
         {
             var name = Site.Unique("Ayşe");
-            var list = await site.Page("Musteri/RemoveCustomer/" + Site.IdAfter(await AddCustomer(name), name, "RemoveCustomer"));
+            var list = await site.Submit(await AddCustomer(name), name);
             Assert.DoesNotContain(name, list);
             Assert.Matches(name + @"[\s\S]*?Pasif", await site.Page("Musteri/CustomerDetail"));
         }

@@ -32,7 +32,7 @@ namespace webUygulamasi.Tests
         public async Task RemovedStaffLeavesTheStaffViewButStaysInTheDetail()
         {
             var name = Site.Unique("Mehmet");
-            var list = await site.Page("Personel/RemovePersonel/" + Site.IdAfter(await AddStaff(name), name, "RemovePersonel"));
+            var list = await site.Submit(await AddStaff(name), name);
             Assert.DoesNotContain(name, list);
             Assert.Matches(name + @"[\s\S]*?Pasif", await site.Page("Personel/StaffDetail"));
         }

@@ -34,5 +34,12 @@ namespace webUygulamasi.Tests
         // The id in the first link to the action that follows the text on the page.
         public static string IdAfter(string page, string text, string action) =>
             Regex.Match(page, Regex.Escape(text) + @"[\s\S]*?" + action + @"/(\d+)").Groups[1].Value;
+
+        // Posts the first form after the text on the page with its anti-forgery token, as its button does.
+        public Task<string> Submit(string page, string text)
+        {
+            var form = Regex.Match(page, Regex.Escape(text) + @"[\s\S]*?action=""/(\S+)""[\s\S]*?value=""(\S+)""");
+            return Post(form.Groups[1].Value, ("__RequestVerificationToken", form.Groups[2].Value));
+        }
     }
 }

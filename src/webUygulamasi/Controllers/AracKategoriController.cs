@@ -34,6 +34,7 @@ namespace webUygulamasi.Controllers
             return RedirectToAction("AdminPage");
         }
 
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult RemoveCategory(int id)
         {
             var values = ListOfCategories.AracKategoris.Find(id);

@@ -38,6 +38,7 @@ namespace webUygulamasi.Controllers
 
         }
 
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult RemoveCustomer(int id)
         {
             //Modal window dan id yi aldıktan sonra find ile arayının butonu bulunuyor.

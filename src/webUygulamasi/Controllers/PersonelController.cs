@@ -33,6 +33,7 @@ namespace webUygulamasi.Controllers
 
         }
 
+        [HttpPost, ValidateAntiForgeryToken]
         public ActionResult RemovePersonel(int id)
         {
             //Modal window dan id yi aldıktan sonra find ile arayının butonu bulunuyor.
