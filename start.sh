@@ -6,6 +6,7 @@ set -e
 root=$(cd "$(dirname "$0")" && pwd)
 site=$root/src/webUygulamasi
 dotnet build "$site" -nologo -v q
+[ "$(uname -m)" = x86_64 ] || gcc -shared -fPIC -o "$site/bin/SQLite.Interop.dll" "$root/stubs/SQLite.Interop.c" -lsqlite3
 db=$site/App_Data/webUygulamasi.sqlite
 [ -f "$db" ] || sqlite3 "$db" < "$site/App_Data/schema.sql"
 run=$(mktemp -d)

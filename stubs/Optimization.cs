@@ -2,7 +2,6 @@
 // patterns ("{version}" stands for a version number, "*" for any text), and Scripts.Render / Styles.Render
 // write one tag for each file on disk that a bundle's patterns match, as the real package does in debug mode.
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -32,11 +31,9 @@ namespace System.Web.Optimization
             foreach (var pattern in patterns)
             {
                 var folder = VirtualPathUtility.GetDirectory(pattern);
-                var physical = HostingEnvironment.MapPath(folder);
-                if (!Directory.Exists(physical)) continue;
                 var name = Regex.Escape(VirtualPathUtility.GetFileName(pattern))
                     .Replace(@"\{version}", @"\d+(\.\d+)*").Replace(@"\*", ".*");
-                foreach (var file in Directory.GetFiles(physical).Select(Path.GetFileName)
+                foreach (var file in Directory.GetFiles(HostingEnvironment.MapPath(folder)).Select(Path.GetFileName)
                     .Where(f => Regex.IsMatch(f, "^" + name + "$")).OrderBy(f => f, StringComparer.Ordinal))
                     yield return VirtualPathUtility.ToAbsolute(folder + file);
             }
@@ -53,9 +50,8 @@ namespace System.Web.Optimization
         public StyleBundle(string virtualPath) : base(virtualPath) { }
     }
 
-    public class BundleCollection : KeyedCollection<string, Bundle>
+    public class BundleCollection : List<Bundle>
     {
-        protected override string GetKeyForItem(Bundle item) => item.VirtualPath;
     }
 
     public static class BundleTable
@@ -64,7 +60,7 @@ namespace System.Web.Optimization
 
         internal static IHtmlString Render(string tag, string[] paths)
         {
-            var files = paths.SelectMany(p => Bundles.Contains(p) ? Bundles[p].Files() : new[] { p });
+            var files = paths.SelectMany(p => Bundles.Find(b => b.VirtualPath == p)?.Files() ?? new[] { p });
             return new HtmlString(string.Concat(files.Select(f => string.Format(tag, f) + "\n")));
         }
     }

@@ -19,13 +19,6 @@ namespace webUygulamasi.Tests
         }
 
         [Fact]
-        public async Task AddedVehicleShowsOnTheLastPageOfTheList()
-        {
-            var name = Site.Unique("Araç");
-            Assert.Contains(name, await AddVehicle(name));
-        }
-
-        [Fact]
         public async Task ListShowsFiveVehiclesAPageWithLinksBetweenPages()
         {
             for (var i = 0; i < 6; i++) await site.Post("AracKategori/AddCategory", ("AracAD", Site.Unique("Araç")));

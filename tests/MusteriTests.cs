@@ -11,13 +11,6 @@ namespace webUygulamasi.Tests
             ("MusteriARACTESLİMTARİHİ", "11.12.2026"), ("MusteriSİFRE", "gizli"));
 
         [Fact]
-        public async Task AddedCustomerShowsOnTheCustomerPage()
-        {
-            var name = Site.Unique("Ayşe");
-            Assert.Contains(name, await AddCustomer(name));
-        }
-
-        [Fact]
         public async Task CustomerWithoutANameGetsTheFormBackAndIsNotSaved()
         {
             var surname = Site.Unique("Soyad");

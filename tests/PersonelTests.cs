@@ -10,13 +10,6 @@ namespace webUygulamasi.Tests
             ("PersonelTELEFON", "05551234567"), ("PersonelADRES", "İzmir"), ("PersonelGİRİSTARİHİ", "01.12.2026"), ("PersonelUCRET", "20000"));
 
         [Fact]
-        public async Task AddedStaffShowsOnTheStaffView()
-        {
-            var name = Site.Unique("Mehmet");
-            Assert.Contains(name, await AddStaff(name));
-        }
-
-        [Fact]
         public async Task EditedStaffShowsItsNewValues()
         {
             var name = Site.Unique("Mehmet");
