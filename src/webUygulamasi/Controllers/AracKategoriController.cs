@@ -50,14 +50,14 @@ namespace webUygulamasi.Controllers
             return View("UpdataCategory", values);
         }
 
-        public ActionResult CategoryUpdata(AracKategori ıtem)
+        public ActionResult CategoryUpdata(AracKategori item)
         {
-            var values = ListOfCategories.AracKategoris.Find(ıtem.AracİD);
-            values.AracAD = ıtem.AracAD;
-            values.AracMARKA = ıtem.AracMARKA;
-            values.AracPLAKA = ıtem.AracPLAKA;
-            values.AracTESLİMTARİHİ=ıtem.AracTESLİMTARİHİ;
-            values.AracYİKAMAUCRET = ıtem.AracYİKAMAUCRET;
+            var values = ListOfCategories.AracKategoris.Find(item.AracİD);
+            values.AracAD = item.AracAD;
+            values.AracMARKA = item.AracMARKA;
+            values.AracPLAKA = item.AracPLAKA;
+            values.AracTESLİMTARİHİ=item.AracTESLİMTARİHİ;
+            values.AracYİKAMAUCRET = item.AracYİKAMAUCRET;
             ListOfCategories.SaveChanges();
             return RedirectToAction("AdminPage");
         }

@@ -52,17 +52,17 @@ namespace webUygulamasi.Controllers
             return View("UpdataPersonel", values);
         }
 
-        public ActionResult BringStaff(Personel ıtem)
+        public ActionResult BringStaff(Personel item)
         {
             //Önce bu sayda hangi elementi değişiyorusak bunu situation = makam geçici yerine atadık veritabanından çekiyoruz.
-            var situation = CategoryList.Personels.Find(ıtem.PersonelID);
+            var situation = CategoryList.Personels.Find(item.PersonelID);
             //Burda ilk tablodaki bilgiler=ikinci tablodaki range bilgileri ataması yapıyoruz.
-            situation.PersonelAD = ıtem.PersonelAD;
-            situation.PersonelSOYAD = ıtem.PersonelSOYAD;
-            situation.PersonelTELEFON = ıtem.PersonelTELEFON;
-            situation.PersonelADRES = ıtem.PersonelADRES;
-            situation.PersonelGİRİSTARİHİ = ıtem.PersonelGİRİSTARİHİ;
-            situation.PersonelUCRET = ıtem.PersonelUCRET;
+            situation.PersonelAD = item.PersonelAD;
+            situation.PersonelSOYAD = item.PersonelSOYAD;
+            situation.PersonelTELEFON = item.PersonelTELEFON;
+            situation.PersonelADRES = item.PersonelADRES;
+            situation.PersonelGİRİSTARİHİ = item.PersonelGİRİSTARİHİ;
+            situation.PersonelUCRET = item.PersonelUCRET;
 
             CategoryList.SaveChanges();
             return RedirectToAction("StaffView");
