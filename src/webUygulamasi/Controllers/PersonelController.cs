@@ -19,7 +19,7 @@ namespace webUygulamasi.Controllers
         }
 
         [HttpGet]
-        public ActionResult addstaff()
+        public ActionResult AddStaff()
         {
             return View();
         }
