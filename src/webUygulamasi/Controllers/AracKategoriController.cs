@@ -10,10 +10,10 @@ namespace webUygulamasi.Controllers
     public class AracKategoriController : Controller
     {
         // GET: AracKategori
-        Context ListOfCategories = new Context();
+        Context c = new Context();
         public ActionResult AdminPage(int page = 1)
         {
-            var values = ListOfCategories.AracKategoris.ToList().ToPagedList(page,5);
+            var values = c.AracKategoris.ToList().ToPagedList(page,5);
 
 
             return View(values);
@@ -29,36 +29,36 @@ namespace webUygulamasi.Controllers
         [HttpPost]
         public ActionResult AddCategory(AracKategori item)
         {
-            ListOfCategories.AracKategoris.Add(item);
-            ListOfCategories.SaveChanges();
+            c.AracKategoris.Add(item);
+            c.SaveChanges();
             return RedirectToAction("AdminPage");
         }
 
         [HttpPost, ValidateAntiForgeryToken]
         public ActionResult RemoveCategory(int id)
         {
-            var values = ListOfCategories.AracKategoris.Find(id);
-            ListOfCategories.AracKategoris.Remove(values);
-            ListOfCategories.SaveChanges();
+            var values = c.AracKategoris.Find(id);
+            c.AracKategoris.Remove(values);
+            c.SaveChanges();
             return RedirectToAction("AdminPage");
 
         }
 
         public ActionResult UpdataCategory(int id)
         {
-            var values = ListOfCategories.AracKategoris.Find(id);
+            var values = c.AracKategoris.Find(id);
             return View("UpdataCategory", values);
         }
 
         public ActionResult CategoryUpdata(AracKategori item)
         {
-            var values = ListOfCategories.AracKategoris.Find(item.AracİD);
+            var values = c.AracKategoris.Find(item.AracİD);
             values.AracAD = item.AracAD;
             values.AracMARKA = item.AracMARKA;
             values.AracPLAKA = item.AracPLAKA;
             values.AracTESLİMTARİHİ=item.AracTESLİMTARİHİ;
             values.AracYİKAMAUCRET = item.AracYİKAMAUCRET;
-            ListOfCategories.SaveChanges();
+            c.SaveChanges();
             return RedirectToAction("AdminPage");
         }
     }

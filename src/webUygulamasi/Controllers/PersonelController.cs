@@ -9,12 +9,12 @@ namespace webUygulamasi.Controllers
     public class PersonelController : Controller
     {
         // GET: Personel
-        Context CategoryList = new Context();
+        Context c = new Context();
         public ActionResult StaffView()
         {
             // Personel controllerde bulunacak ve eleman var mı yok mu burada karar verilicek
 
-            var values = CategoryList.Personels.Where(x => x.PersonelDURUM == true).ToList();
+            var values = c.Personels.Where(x => x.PersonelDURUM == true).ToList();
             return View(values);
         }
 
@@ -27,8 +27,8 @@ namespace webUygulamasi.Controllers
         public ActionResult AddStaff(Personel p)
         {
             p.PersonelDURUM = true;
-            CategoryList.Personels.Add(p);
-            CategoryList.SaveChanges();
+            c.Personels.Add(p);
+            c.SaveChanges();
             return RedirectToAction("StaffView");
 
         }
@@ -37,10 +37,10 @@ namespace webUygulamasi.Controllers
         public ActionResult RemovePersonel(int id)
         {
             //Modal window dan id yi aldıktan sonra find ile arayının butonu bulunuyor.
-            var values = CategoryList.Personels.Find(id);
+            var values = c.Personels.Find(id);
             // bulunan butonun arac kategorisinin PersonelDURUM tablosunda kaydet butonuna basılınca Musteri durumuna false atadık
             values.PersonelDURUM = false;
-            CategoryList.SaveChanges();
+            c.SaveChanges();
             return RedirectToAction("StaffView");
         }
 
@@ -48,14 +48,14 @@ namespace webUygulamasi.Controllers
         {
             // Yukarıda basılan element varmı kontrol ediyoruz eğer varsa buttona basınca biz  Actionresult olarak sağlayyacağız
             // ve onun View olarak da UpadtaPersonel gösteryoruz.
-            var values = CategoryList.Personels.Find(id);
+            var values = c.Personels.Find(id);
             return View("UpdataPersonel", values);
         }
 
         public ActionResult BringStaff(Personel item)
         {
             //Önce bu sayda hangi elementi değişiyorusak bunu situation = makam geçici yerine atadık veritabanından çekiyoruz.
-            var situation = CategoryList.Personels.Find(item.PersonelID);
+            var situation = c.Personels.Find(item.PersonelID);
             //Burda ilk tablodaki bilgiler=ikinci tablodaki range bilgileri ataması yapıyoruz.
             situation.PersonelAD = item.PersonelAD;
             situation.PersonelSOYAD = item.PersonelSOYAD;
@@ -64,13 +64,13 @@ namespace webUygulamasi.Controllers
             situation.PersonelGİRİSTARİHİ = item.PersonelGİRİSTARİHİ;
             situation.PersonelUCRET = item.PersonelUCRET;
 
-            CategoryList.SaveChanges();
+            c.SaveChanges();
             return RedirectToAction("StaffView");
         }
         public ActionResult StaffDetail()
         {
 
-            var values = CategoryList.Personels.ToList();
+            var values = c.Personels.ToList();
             return View(values);
         }
 
