@@ -13,21 +13,13 @@ namespace webUygulamasi.Controllers
 
         public ActionResult Statistic()
         {
-            string İslemdekiArac = Stt.AracKategoris.Count().ToString();
+            ViewBag.İslemdekiArac = Stt.AracKategoris.Count();
 
-            ViewBag.v1 = İslemdekiArac;
+            ViewBag.Musteriler = Stt.Musteris.Count();
 
-            string Musteriler = Stt.Musteris.Count().ToString();
+            ViewBag.Personel = Stt.Personels.Count();
 
-            ViewBag.v2 = Musteriler;
-
-            string Personel = Stt.Personels.Count().ToString();
-
-            ViewBag.v3 = Personel;
-
-            string Fatura = Stt.Faturalars.Count().ToString();
-
-            ViewBag.v4 = Fatura;
+            ViewBag.Fatura = Stt.Faturalars.Count();
             return View();
         }
 
