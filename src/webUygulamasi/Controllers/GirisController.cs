@@ -31,7 +31,7 @@ namespace webUygulamasi.Controllers
             if (info != null)
             {
                 FormsAuthentication.SetAuthCookie(info.AdminAD, false);
-                Session["AdminAD"] = info.AdminAD.ToString();
+                Session["AdminAD"] = info.AdminAD;
                 return RedirectToAction("AdminPage", "AracKategori");
             }
             else
